@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class SoundContainer : MonoBehaviour
+{
+    public AudioSource kickSound;
+
+    public void PlayKickSound()
+    {
+        kickSound.Play();
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class iChatC : MonoBehaviour
+{
+    public GameObject dialogue;
+
+    public void StartDialogue()
+    {
+        dialogue.SetActive(true);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class iPickC : MonoBehaviour
+{
+    public void Pick()
+    {
+        gameObject.SetActive(false);
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class iSubmitC : MonoBehaviour
+{
+    public bool submitted;
+
+    public void Submit()
+    {
+        submitted = true;
+    }
+}
