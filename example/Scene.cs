@@ -47,9 +47,10 @@ public class Scene
     static void Main(string[] args)
     {
         Scene scene = new Scene();
+        float seconds = float.Parse(args[0]);
         foreach (GameObject obj in new[] { scene.kickPoint, scene.punchPoint, scene.bone, scene.friend, scene.bowl })
         {
-            scene.Hold(obj, float.Parse(args[0]));
+            scene.Hold(obj, seconds);
         }
         Console.WriteLine($"bully health {scene.bully.GetComponent<BullyVictimAI>().health}, bone picked {!scene.bone.activeSelf}, chatting {scene.friend.GetComponent<iChatC>().dialogue.activeSelf}, submitted {scene.bowl.GetComponent<iSubmitC>().submitted}");
     }
